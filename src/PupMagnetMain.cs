@@ -60,10 +60,10 @@ public class PupMagnetMain : BaseUnityPlugin
             // where no Player case exists, so nothing changes.
             if (options.player.Value && otherCreature.representedCreature.realizedCreature is Player)
             {
-                Player Ple = (Player)otherCreature.representedCreature.realizedCreature;
+                Player player = (Player)otherCreature.representedCreature.realizedCreature;
                 // Only players with no AI count, which excludes AI-driven player bodies such as
                 // other pups.
-                if (Ple.AI == null)
+                if (player.AI == null)
                 {
                     // Assumes the pup itself is realized; the relationship is keyed by the other
                     // creature's ID so it persists through that ID.
